@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using ValbeVan.LicenseManager;
 
 namespace ValbeVan
 {
@@ -25,10 +26,9 @@ namespace ValbeVan
 
         private static Command ParseCommand(string command, CommandLineTokenReader reader)
         {
-            // The command name comes from the reader's current token, but the option set is chosen
-            // from the command argument, so help and version get their own options even when the
-            // token was "-h" or "--version".
-            Command result = new Command(reader.Token());
+            // The command name and the option set both come from the command argument, so help and
+            // version get their own code and options even when the token was "-h" or "--version".
+            Command result = new Command(command);
             result.Options = CommandOption.ParseOptions(command.ParseCommand(), reader);
 
             return result;
@@ -157,15 +157,33 @@ namespace ValbeVan
 
         private static void DoShowLicense()
         {
+            License license = License.Load(false);
+            Console.WriteLine(string.IsNullOrEmpty(license.SubscriptionID) ? "No license is registered." : "Registered subscription ID: " + license.SubscriptionID);
         }
 
         private static void DoTransferLicense()
         {
+            License license = License.Load(false);
+            if (string.IsNullOrEmpty(license.SubscriptionID))
+            {
+                Console.WriteLine("No license is registered.");
+                return;
+            }
+            ShowRegistration(License.ChangeLicense(license.SubscriptionID));
         }
 
         private static void DoUpdateLicense(string subscriptionID)
         {
-            License.ChangeLicense(subscriptionID);
+            ShowRegistration(License.ChangeLicense(subscriptionID));
+        }
+
+        private static void ShowRegistration(ICalreNoResult result)
+        {
+            if (result.ErrorOccurred)
+            {
+                throw new Exception($"License registration failed: response code {result.ResponseCode}, {((CalreNoError)result).Error} {result.Action}");
+            }
+            Console.WriteLine("License registered.");
         }
     }
 

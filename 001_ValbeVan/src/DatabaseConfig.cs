@@ -244,7 +244,7 @@ namespace ValbeVan
             {
                 opts.loggingLevel = "INFO";
             }
-            config.LogLevel = Extensions.Parse<LoggingLevelEnum>(opts.loggingLevel);
+            config.LogLevel = Extensions.Parse(opts.loggingLevel);
 
 
             /* LOG FILE FORMAT */
@@ -254,7 +254,7 @@ namespace ValbeVan
             }
             // The true argument is passed to Parse for both file formats but not for the logging
             // level.
-            config.LogFormat = Extensions.Parse<FileFormatEnum>(opts.logFileFormat, true);
+            config.LogFormat = Extensions.Parse(opts.logFileFormat, true);
 
             
             /* OUTPUT FILE FORMAT */
@@ -262,7 +262,7 @@ namespace ValbeVan
             {
                 opts.outputFileFormat = "CSV";
             }
-            config.OutputFormat = Extensions.Parse<FileFormatEnum>(opts.outputFileFormat, true);
+            config.OutputFormat = Extensions.Parse(opts.outputFileFormat, true);
 
 
             /* OUTPUT FILE NAME */

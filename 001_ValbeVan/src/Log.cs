@@ -515,9 +515,8 @@ namespace ValbeVan
                                         }
                                     }
                                     break;
-                                // This option is accepted but changes no setting. IgnoreNullsInFK
-                                // stays false.
                                 case "null-ignore":
+                                    options.IgnoreNullsInFK = true;
                                     break;
                                 default:
                                     throw new Exception( "Invalid option on CHECK command" );
