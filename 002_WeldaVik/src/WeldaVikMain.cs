@@ -148,7 +148,7 @@ namespace WeldaVik
                 if (this.InvokeRequired)
                 {
                     this.Invoke(new MethodInvoker(delegate {
-                        Log.SetLoggingFormat(FileFormatEnum.TAB);
+                        Log.SetLoggingFormat(FileFormatEnum.Tab);
                         Log.SetLoggingLevel(cboLoggingLevel.SelectedItem.ToString().Parse());
                         Log.SetOutputDirectory(textLogDir.Text);
                         Log.SetOutputFilenameTemplate(textLogFileName.Text.PopulateFilenameTemplate());
@@ -157,7 +157,7 @@ namespace WeldaVik
                 }
                 else
                 {
-                    Log.SetLoggingFormat(FileFormatEnum.TAB);
+                    Log.SetLoggingFormat(FileFormatEnum.Tab);
                     Log.SetLoggingLevel(cboLoggingLevel.SelectedItem.ToString().Parse());
                     Log.SetOutputDirectory(textLogDir.Text);
                     Log.SetOutputFilenameTemplate(textLogFileName.Text.PopulateFilenameTemplate());
@@ -166,7 +166,7 @@ namespace WeldaVik
 
                 try
                 {
-                    Log.Write(LoggingLevelEnum.INFO, "Beginning prevalidation.");
+                    Log.Write(LoggingLevelEnum.Info, "Beginning prevalidation.");
                 }
                 catch (Exception x)
                 {
@@ -193,14 +193,14 @@ namespace WeldaVik
                         this.Invoke(new MethodInvoker(delegate {
                             GetScreenOptions();
                             config = DatabaseConfig.Load(textConnFileName.Text, options);
-                            config.OutputFormat = FileFormatEnum.TAB;
+                            config.OutputFormat = FileFormatEnum.Tab;
                         }));
                     }
                     else
                     {
                         GetScreenOptions();
                         config = DatabaseConfig.Load(textConnFileName.Text, options);
-                        config.OutputFormat = FileFormatEnum.TAB;
+                        config.OutputFormat = FileFormatEnum.Tab;
                     }
                 }
                 catch (Exception x)
@@ -217,8 +217,8 @@ namespace WeldaVik
                     {
                         ErrorDialog("Could not load connection file. Make sure connection options are selected.");
                     }
-                    Log.Write(LoggingLevelEnum.ERROR, "Could not load connection file. Make sure connection options are selected.");
-                    Log.Write(LoggingLevelEnum.DEBUG, x.ToString());
+                    Log.Write(LoggingLevelEnum.Error, "Could not load connection file. Make sure connection options are selected.");
+                    Log.Write(LoggingLevelEnum.Debug, x.ToString());
                     return false;
                 }
 
@@ -236,7 +236,7 @@ namespace WeldaVik
                         HideWaitForm();
                         ErrorDialog("No validation option selected. Cannot continue. Select validation options and try again.");
                     }
-                    Log.Write(LoggingLevelEnum.ERROR, "No validation option selected. Cannot continue. Select validation options and try again.");
+                    Log.Write(LoggingLevelEnum.Error, "No validation option selected. Cannot continue. Select validation options and try again.");
                     return false;
                 }
                 return true;
@@ -651,7 +651,7 @@ namespace WeldaVik
                     // The wait form is hidden and the log ended before rethrowing, so a failed run
                     // leaves neither open.
                     HideWaitForm();
-                    Log.Write(LoggingLevelEnum.ERROR, x.Message);
+                    Log.Write(LoggingLevelEnum.Error, x.Message);
                     Log.End();
                     throw x;
                 }

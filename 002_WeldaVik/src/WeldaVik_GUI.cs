@@ -593,7 +593,7 @@ namespace WeldaVik
                 {
                     this.Invoke((MethodInvoker)delegate
                     {
-                        Log.SetLoggingFormat(FileFormatEnum.TAB); // TAB/CSV/JSON . Refer ValbeVan project DataBaseConfig class
+                        Log.SetLoggingFormat(FileFormatEnum.Tab); // TAB/CSV/JSON . Refer ValbeVan project DataBaseConfig class
                         Log.SetLoggingLevel(Extensions.Parse(cboLoggingLevel.SelectedItem.ToString()));
                         Log.SetOutputDirectory(textLogDir.Text);
                         Log.SetOutputFilenameTemplate(Extensions.PopulateFilenameTemplate(textLogFileName.Text));
@@ -602,7 +602,7 @@ namespace WeldaVik
                 }
                 else
                 {
-                    Log.SetLoggingFormat(FileFormatEnum.TAB); // TAB/CSV/JSON . Refer ValbeVan project DataBaseConfig class
+                    Log.SetLoggingFormat(FileFormatEnum.Tab); // TAB/CSV/JSON . Refer ValbeVan project DataBaseConfig class
                     Log.SetLoggingLevel(Extensions.Parse(cboLoggingLevel.SelectedItem.ToString()));
                     Log.SetOutputDirectory(textLogDir.Text);
                     Log.SetOutputFilenameTemplate(Extensions.PopulateFilenameTemplate(textLogFileName.Text));
@@ -649,7 +649,7 @@ namespace WeldaVik
                                 GetScreenOptions();
                                 config = DatabaseConfig.LoadEncrypted(FileContent, options, aesKey, aesIV);
                                 // TAB/CSV/JSON . Refer ValbeVan project DataBaseConfig class
-                                config.OutputFormat = FileFormatEnum.JSON;
+                                config.OutputFormat = FileFormatEnum.Json;
                             });
                         }
                         else
@@ -658,7 +658,7 @@ namespace WeldaVik
                             config = DatabaseConfig.LoadEncrypted(FileContent, options, aesKey, aesIV);
 
                             // TAB/CSV/JSON . Refer ValbeVan project DataBaseConfig class
-                            config.OutputFormat = FileFormatEnum.JSON;
+                            config.OutputFormat = FileFormatEnum.Json;
                         }
                     }
                     catch (Exception x)
@@ -965,7 +965,7 @@ namespace WeldaVik
             {
                 if (string.IsNullOrEmpty(path))
                 {
-                    fileContent = FileUploader.FileUpload.DecryptFile(ConFileDropDown.Text, aesKey, aesIV);
+                    fileContent = ValbeVan.FileUploader.FileUpload.DecryptFile(ConFileDropDown.Text, aesKey, aesIV);
 
                     if (!string.IsNullOrEmpty(fileContent))
                     {
