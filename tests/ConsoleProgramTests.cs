@@ -90,7 +90,7 @@ namespace ValbeVan.Tests
             Assert.Equal(new[] { "W-0184 public.nokeys", "W-0184 sales.customer_extra" },
                 codes.Where(c => c.StartsWith("W-0184")).Select(c => c.Substring(0, c.IndexOf(" Table"))).OrderBy(c => c));
             Assert.Equal(11, codes.Length);
-            Assert.Contains("\tDebug\tEnd data quality validation [Database::Validate].", File.ReadAllText(log));
+            Assert.Contains("\tDebug\tEnd execute multirow command [Database::ExecuteDataTable].", File.ReadAllText(log));
         }
 
         [Fact]

@@ -980,7 +980,7 @@ namespace WeldaVik
                     fileContent = File.ReadAllText(path);
                     // The stem before the first dot becomes FileName, so C:\x\prod.db.con gives
                     // prod.
-                    fileName = path.Split('\\').Last().Split('.')[0];
+                    fileName = Path.GetFileName(path).Split('.')[0];
                 }
                 connectionModel = JsonConvert.DeserializeObject<ConnectionModel>(fileContent);
                 this.FileName = fileName;

@@ -53,7 +53,7 @@ namespace WeldaVik
         {
             if (InvokeRequired)
             {
-                BeginInvoke((MethodInvoker)delegate { labelProgress.Text = progress; });
+                Invoke((MethodInvoker)delegate { labelProgress.Text = progress; });
             }
             else
             {
