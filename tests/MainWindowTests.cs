@@ -42,11 +42,11 @@ namespace ValbeVan.Tests
         }
 
         /// <summary>
-        /// Chooses the test database's profile and logging, and validates it with the default checks.
+        /// Chooses a profile of the test database and logging, and validates it with the default checks.
         /// </summary>
-        private ValidationException[] Validate()
+        private ValidationException[] Validate(string profile = "testdb")
         {
-            Combo("ConFileDropDown").SelectedItem = "testdb";
+            Combo("ConFileDropDown").SelectedItem = profile;
             Combo("cboLoggingLevel").SelectedItem = "Info";
             driver.Get<TextBox>("textLogDir").Text = db.Folder;
             driver.Get<TextBox>("textLogFileName").Text = "gui.log";
@@ -130,21 +130,26 @@ namespace ValbeVan.Tests
         }
 
         [Fact]
-        public void ImportingAPlainConnectionFileMakesAProfile()
+        public void ImportingAPlainConnectionFileMakesAProfileThatValidates()
         {
             driver.Get<OpenFileDialog>("openConnectionFileDialog").FileName = db.ConnFile;
             string shownName = null;
+            string shownDatabase = null;
 
+            // A profile has no port of its own: the host carries it.
             driver.Click("btnSelectConn_Click", WindowDriver.Press("Open"), dialog =>
             {
                 shownName = WindowDriver.Field(dialog, "Name").Text;
+                shownDatabase = WindowDriver.Field(dialog, "Database").Text;
                 WindowDriver.Field(dialog, "Name").Text = "imported";
+                WindowDriver.Field(dialog, "Host").Text = TestDatabase.Host + ":" + TestDatabase.Port;
                 WindowDriver.Press("OK")(dialog);
             });
 
             Assert.Equal("conn", shownName);
+            Assert.Equal(TestDatabase.Name, shownDatabase);
             Assert.Equal("imported", Combo("ConFileDropDown").Text);
-            Assert.Contains("\"DB\":\"" + TestDatabase.Name + "\"", FileUpload.DecryptFile("imported", ConfigurationManager.AppSettings["aesKey"], ConfigurationManager.AppSettings["aesIV"]));
+            Assert.Equal(3, Validate("imported").Length);
             File.Delete(ProfileFolder + "imported.con");
         }
 
