@@ -131,6 +131,7 @@ namespace ValbeVan.Tests
         [InlineData("OUTPUT --FILE option is required", "connect", "--file", "c.json", "output", "--format", "csv")]
         [InlineData("Invalid value on CHECK --IGNORE option", "check", "--ignore", "xx")]
         [InlineData("Invalid option on CHECK command", "check", "--file", "x")]
+        [InlineData("Invalid option on CONNECT command", "connect", "c.json")]
         [InlineData("Invalid file format specified.", "output", "--format", "doc")]
         [InlineData("Invalid logging level specified.", "log", "-l", "loud")]
         public void ErrorsPrintTheirMessageAndExitNonZero(string message, params string[] args)

@@ -1,4 +1,6 @@
+using System;
 using System.Net;
+using System.Net.Sockets;
 using Xunit;
 
 namespace ValbeVan.Tests
@@ -17,7 +19,7 @@ namespace ValbeVan.Tests
                 // The console program's config points the licence service at this address.
                 service = LicenceService.LicenceServiceStandIn.Start("http://localhost:8517/");
             }
-            catch (HttpListenerException)
+            catch (Exception e) when (e is HttpListenerException || e is SocketException)
             {
                 // A stand-in started by hand already answers there.
             }

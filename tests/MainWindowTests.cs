@@ -62,7 +62,6 @@ namespace ValbeVan.Tests
         public void ExpiryCheckWarnsAtStartAndTheWindowListsProfilesAndVersion()
         {
             string warning = null;
-            WindowDriver.PumpUntil(() => true);
             Assert.Contains("testdb", Combo("ConFileDropDown").Items.Cast<string>());
             Assert.Equal("v1.0.0", driver.Get<Label>("labelVersion1").Text);
 
