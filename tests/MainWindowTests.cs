@@ -51,11 +51,10 @@ namespace ValbeVan.Tests
             driver.Get<TextBox>("textLogDir").Text = db.Folder;
             driver.Get<TextBox>("textLogFileName").Text = "gui.log";
             driver.Click("btnValidate_Click");
-            ValidationException[] findings = Findings();
             // Binding the schema filter then reloads and revalidates the whole database in the
-            // background.
+            // background; the grid is read once that has settled.
             WindowDriver.PumpFor(3);
-            return findings;
+            return Findings();
         }
 
         [Fact]
@@ -171,6 +170,8 @@ namespace ValbeVan.Tests
         public void SchemaAndTableFiltersNarrowTheFindings()
         {
             Validate();
+            // A second validation lists each schema once.
+            Validate();
             Assert.Equal(new[] { "-- All --", "public", "sales" }, Combo("cbSchemas").Items.Cast<string>());
 
             Combo("cbSchemas").SelectedItem = "sales";
@@ -180,6 +181,7 @@ namespace ValbeVan.Tests
             WindowDriver.PumpFor(2);
 
             Assert.Equal("E-0003", Findings().Single().ExceptionCode);
+            Assert.DoesNotContain(Application.OpenForms.OfType<WeldaVik.frmWait>(), wait => wait.Visible);
         }
 
         [Fact]

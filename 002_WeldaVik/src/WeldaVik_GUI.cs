@@ -1143,17 +1143,14 @@ namespace WeldaVik
         }
 
         /// <summary>
-        /// "-- All --" is added once, on the first bind. Schemas are added only when the grid has
-        /// rows.
+        /// Each validation starts a new list with "-- All --". Schemas are added only when the grid
+        /// has rows. The list is bound once it is complete, since each bind can raise
+        /// SelectedIndexChanged, and "-- All --" reloads the whole database.
         /// </summary>
         private void BindSchemaDropDown()
         {
-            if (cbSchemas.Items.IndexOf("-- All --") < 0)
-            {
-                _schemaList.Add("-- All --");
-                this.cbSchemas.DataSource = _schemaList;
-                this.cbSchemas.SelectedIndex = 0;
-            }
+            _schemaList = new BindingList<string>();
+            _schemaList.Add("-- All --");
 
             if (dataGridView.RowCount > 0)
             {
@@ -1162,10 +1159,10 @@ namespace WeldaVik
                 {
                     _schemaList.Add(schema.Name);
                 }
-
-                this.cbSchemas.DataSource = _schemaList;
-                this.cbSchemas.SelectedIndex = 0;
             }
+
+            this.cbSchemas.DataSource = _schemaList;
+            this.cbSchemas.SelectedIndex = 0;
         }
 
         /// <summary>
@@ -1212,14 +1209,12 @@ namespace WeldaVik
         private void BindTableDropDown(string schemaTitle)
         {
             try
-            {                
-                if (cbTables.Items.IndexOf("-- All --") < 0)
-                {
-                    _tableList.Add("-- All --");
-                    this.cbTables.DataSource = _tableList;
-                    this.cbTables.SelectedIndex = 0;
-                }
-                
+            {
+                // Bound once it is complete, as the schema list is: each bind can raise
+                // SelectedIndexChanged, which reloads the grid.
+                _tableList = new BindingList<string>();
+                _tableList.Add("-- All --");
+
                 if (!string.IsNullOrEmpty(schemaTitle) && schemaTitle != "-- All --")
                 {
                     var result = schemas.Find(x => x.Name == schemaTitle);
@@ -1227,9 +1222,10 @@ namespace WeldaVik
                     {
                         _tableList.Add(table.Name);
                     }
-                    this.cbTables.DataSource = _tableList;
-                    this.cbTables.SelectedIndex = 0;
                 }
+
+                this.cbTables.DataSource = _tableList;
+                this.cbTables.SelectedIndex = 0;
             }
             catch(Exception ex)
             {
