@@ -106,7 +106,7 @@ namespace ValbeVan.Tests
 
         [Theory]
         [InlineData("tab", "Exception_Code\tException_Type", "E-0001\tERROR\tPRIMARY KEY\tsales.customer.customer_pkey\t(\"id\")\t")]
-        [InlineData("csv", "\"Exception_Code\", \"Exception_Type\"", "\"E-0001\", \"ERROR\", \"PRIMARY KEY\", \"sales.customer.customer_pkey\"")]
+        [InlineData("csv", "\"Exception_Code\", \"Exception_Type\"", "\"E-0001\", \"ERROR\", \"PRIMARY KEY\", \"sales.customer.customer_pkey\", \"(\"\"id\"\")\"")]
         [InlineData("pipe", "Exception_Code|Exception_Type", "E-0001|ERROR|PRIMARY KEY|sales.customer.customer_pkey|(\"id\")|")]
         [InlineData("xml", "<exceptions>", "<obj>sales.customer.customer_pkey</obj>")]
         public void EachReportFormatWritesItsForm(string format, string header, string finding)
@@ -119,6 +119,30 @@ namespace ValbeVan.Tests
             string text = File.ReadAllText(report);
             Assert.Contains(header, text);
             Assert.Contains(finding, text);
+        }
+
+        [Theory]
+        [InlineData(FileFormatEnum.Tab)]
+        [InlineData(FileFormatEnum.Csv)]
+        [InlineData(FileFormatEnum.Json)]
+        [InlineData(FileFormatEnum.Xml)]
+        public void AFindingWithNoColumnListIsWritten(FileFormatEnum format)
+        {
+            // As a validation row whose exception_columns is NULL gives it.
+            ValidationException finding = ValidationException.Create("W-0184", "WARNING", "PRIMARY KEY", "public.nokeys", null, "Table does not have primary key defined.");
+
+            Assert.Contains("public.nokeys", finding.ToString(format));
+        }
+
+        [Fact]
+        public void AJsonLogWithLoggingOffEndsTheRunCleanly()
+        {
+            string report = Path.Combine(db.Folder, "quiet.json");
+
+            var result = Run("check", "connect", "--file", db.ConnFile, "output", "--file", report, "--format", "json", "log", "--format", "json", "--level", "none");
+
+            Assert.Equal(0, result.ExitCode);
+            Assert.Equal("", result.Output);
         }
 
         [Theory]

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.Configuration;
 using System.IO;
@@ -25,6 +26,8 @@ namespace ValbeVan.Tests
             // A profile for the test database, kept as the window keeps them.
             FileUpload.EncryptFileObject("testdb", ConfigurationManager.AppSettings["aesKey"], ConfigurationManager.AppSettings["aesIV"],
                 new ConnectionModel() { Host = TestDatabase.Host + ":" + TestDatabase.Port, User = TestDatabase.User, Password = TestDatabase.Password, DB = TestDatabase.Name });
+            FileUpload.EncryptFileObject("elsewhere", ConfigurationManager.AppSettings["aesKey"], ConfigurationManager.AppSettings["aesIV"],
+                new ConnectionModel() { Host = TestDatabase.Host + ":" + TestDatabase.Port, User = TestDatabase.User, Password = TestDatabase.Password, DB = "no_such_database" });
             driver = new WindowDriver();
         }
 
@@ -152,6 +155,42 @@ namespace ValbeVan.Tests
         }
 
         [Fact]
+        public void AnImportedFileStillInTheBoxIsTheOneValidated()
+        {
+            // As an import leaves it when its connection form cannot open; the selected profile
+            // names a database that is not there.
+            driver.Get<TextBox>("textConnFileName").Text = db.ConnFile;
+            List<string> shown = RecordMessages();
+
+            Assert.Equal(3, Validate("elsewhere").Length);
+            Assert.Empty(shown);
+        }
+
+        /// <summary>
+        /// Keeps the text of every message box that opens, and answers it OK.
+        /// </summary>
+        private List<string> RecordMessages()
+        {
+            List<string> shown = new List<string>();
+            driver.Otherwise = box => { shown.Add(WindowDriver.Message(box)); WindowDriver.Press("OK")(box); };
+            return shown;
+        }
+
+        [Fact]
+        public void ALogFolderThatCannotBeWrittenStopsTheRunWithItsMessage()
+        {
+            List<string> shown = RecordMessages();
+            Combo("ConFileDropDown").SelectedItem = "testdb";
+            Combo("cboLoggingLevel").SelectedItem = "Info";
+            driver.Get<TextBox>("textLogDir").Text = Path.Combine(db.Folder, "missing");
+            driver.Get<TextBox>("textLogFileName").Text = "gui.log";
+
+            driver.Click("btnValidate_Click");
+
+            Assert.Equal(new[] { "Could not begin logging. Make sure logging options are selected." }, shown);
+        }
+
+        [Fact]
         public void ValidationShowsProgressAndFillsTheGrid()
         {
             WeldaVik.frmWait[] earlier = Application.OpenForms.OfType<WeldaVik.frmWait>().ToArray();
@@ -181,6 +220,32 @@ namespace ValbeVan.Tests
             WindowDriver.PumpFor(2);
 
             Assert.Equal("E-0003", Findings().Single().ExceptionCode);
+            Assert.DoesNotContain(Application.OpenForms.OfType<WeldaVik.frmWait>(), wait => wait.Visible);
+        }
+
+        [Fact]
+        public void AFilteredReloadThatFailsClosesTheWaitFormAndSaysWhy()
+        {
+            Validate();
+            List<string> shown = RecordMessages();
+            Combo("cbSchemas").SelectedItem = "sales";
+            WindowDriver.PumpUntil(() => Combo("cbTables").Items.Contains("orders"));
+            WindowDriver.PumpFor(2);
+
+            // The table goes while the filter still lists it.
+            TestDatabase.Execute(TestDatabase.Name, "ALTER TABLE sales.orders RENAME TO orders_gone;");
+            try
+            {
+                Combo("cbTables").SelectedItem = "orders";
+                WindowDriver.PumpUntil(() => shown.Count > 0);
+                WindowDriver.PumpFor(1);
+            }
+            finally
+            {
+                TestDatabase.Execute(TestDatabase.Name, "ALTER TABLE sales.orders_gone RENAME TO orders;");
+            }
+
+            Assert.Contains("does not exist", shown.Single());
             Assert.DoesNotContain(Application.OpenForms.OfType<WeldaVik.frmWait>(), wait => wait.Visible);
         }
 

@@ -44,7 +44,7 @@ namespace ValbeVan.Tests
             File.WriteAllText(ConnFile, $@"{{ ""HOST"": ""{Host}"", ""PORT"": ""{Port}"", ""USER"": ""{User}"", ""PASSWORD"": ""{Password}"", ""DB"": ""{Name}"", ""ACCOUNT"": ""test"", ""WAREHOUSE"": ""test"" }}");
         }
 
-        private static void Execute(string database, string sql)
+        internal static void Execute(string database, string sql)
         {
             using (NpgsqlConnection conn = new NpgsqlConnection($"Host={Host};Port={Port};Username={User};Password={Password};Database={database}"))
             {

@@ -21,6 +21,11 @@ namespace ValbeVan.Tests
 
         public WeldaVik.WeldaVik_GUI Window { get; }
 
+        /// <summary>
+        /// Answers each dialog that opens when no step is left for it.
+        /// </summary>
+        public Action<Form> Otherwise { get; set; }
+
         public WindowDriver()
         {
             // The window's awaits come back to its own thread, as they do under Application.Run.
@@ -77,10 +82,10 @@ namespace ValbeVan.Tests
         private void AnswerDialog()
         {
             Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal && f.Visible && !answered.Contains(f));
-            if (dialog != null && steps.Count > 0)
+            if (dialog != null && (steps.Count > 0 || Otherwise != null))
             {
                 answered.Add(dialog);
-                steps.Dequeue()(dialog);
+                (steps.Count > 0 ? steps.Dequeue() : Otherwise)(dialog);
             }
         }
 
@@ -99,6 +104,14 @@ namespace ValbeVan.Tests
         public static Action<Form> Press(string caption)
         {
             return dialog => AllControls(dialog).OfType<Button>().First(b => b.Text.Replace("&", "") == caption).PerformClick();
+        }
+
+        /// <summary>
+        /// The text of a message box, which Mono keeps in a field of its own.
+        /// </summary>
+        public static string Message(Form box)
+        {
+            return (string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box);
         }
 
         /// <summary>

@@ -28,7 +28,7 @@ namespace ValbeVan
         /// </summary>
         public string Peek()
         {
-            if (pointer < 0)
+            if (pointer < 0 && tokens.Length > 0)
             {
                 return tokens[0];
             }
@@ -73,8 +73,8 @@ namespace ValbeVan
 
         public string Token()
         {
-            // Throws if called before the first Read.
-            if ((pointer == -1) || (pointer > tokens.Length))
+            // Throws if called before the first Read or after Read has passed the end.
+            if ((pointer == -1) || (pointer >= tokens.Length))
             {
                 throw new Exception("Command line parsing error");
             }

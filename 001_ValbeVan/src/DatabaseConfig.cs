@@ -132,8 +132,8 @@ namespace ValbeVan
                 dbconfig = new DatabaseConfig();
                 dbconfig.connBuilder = new SnowflakeDbConnectionStringBuilder();
                 UpdateConfig(dbconfig, opts);
-                // Only the file name is kept, so decryption looks for it relative to the working
-                // directory, whatever folder ConnFile named.
+                // Only the file name is kept: DecryptFile looks for the profile in the user's
+                // application-data WeldaVik folder, where ConnFile names it.
                 string fileName = Path.GetFileName(dbconfig.ConnFile);
                 Log.Write(LoggingLevelEnum.Debug, "Begin load database configuration [DatabaseConfig::Create].");
                 // As in Create, the decrypted contents are only parsed as a check; the connection

@@ -266,13 +266,20 @@ namespace ValbeVan
         {
             // The ampersand is escaped first so the entities added by later replacements are not
             // escaped again.
-            return s.Replace("&", "&amp;").Replace("<", "&lt;").Replace(">", "&gt;").Replace("\"", "&quot;").Replace("'", "&apos;");
+            return s?.Replace("&", "&amp;").Replace("<", "&lt;").Replace(">", "&gt;").Replace("\"", "&quot;").Replace("'", "&apos;");
         }
 
         public static string SafeJson(this string s)
         {
-            // Backslashes first, so the quote escapes added next are not doubled.
-            return s.Replace("\\", "\\\\").Replace("\"", "\\\"");
+            // Backslashes first, so the quote escapes added next are not doubled; control
+            // characters, which JSON does not allow raw in a string, become \u escapes.
+            return s == null ? null : System.Text.RegularExpressions.Regex.Replace(s.Replace("\\", "\\\\").Replace("\"", "\\\""),
+                @"[\x00-\x1f]", m => "\\u" + ((int)m.Value[0]).ToString("x4"));
+        }
+
+        public static string SafeCsv(this string s)
+        {
+            return s?.Replace("\"", "\"\"");
         }
 
         public static string ToString(this LoggingLevelEnum level)

@@ -188,11 +188,10 @@ namespace ValbeVan
          */
         public static void End()
         {
-            // Only JSON needs a closing token. Every other format ends after its last line.
-            if( Log.loggingFormat == FileFormatEnum.Json )
+            // Only JSON needs a closing token, and only once a log file has been started. Every
+            // other format ends after its last line.
+            if( Log.loggingFormat == FileFormatEnum.Json && Log.loggingStarted )
             {
-                // The file is opened even when nothing was logged, so End() can create an empty
-                // file at the default path.
                 using (StreamWriter sw = new StreamWriter( Log.logFile, true ))
                 {
                     // "]" is written only after a header has been written, so it always has a
@@ -666,9 +665,8 @@ namespace ValbeVan
         {
             Log.Write( LoggingLevelEnum.Debug, "Begin parallel cache loading [QuickCache::LoadInParallel]." );
 
-            // TryAdd does nothing when key 0 is already present, so repeated calls keep filling
-            // the same inner cache.
-            concurrentQuickCache.TryAdd( 0, new QuickCache() );
+            // Each call fills a new inner cache, so a repeated call does not add its tables again.
+            concurrentQuickCache[0] = new QuickCache();
             try
             {
                 // Each Load*Async runs its query synchronously before returning a Task, so these

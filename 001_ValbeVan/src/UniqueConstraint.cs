@@ -125,7 +125,7 @@ namespace ValbeVan
 				// check keeps only its first row.
 				if (dr.Field<string>("database_name").ToUpperInvariant() == db.DatabaseName.ToUpperInvariant() &&
 						dr.Field<string>("schema_name").ToUpperInvariant() == table.Schema.ToUpperInvariant() &&
-						dr.Field<string>("table_name").ToUpperInvariant() == table.Name.ToUpper() &&
+						dr.Field<string>("table_name").ToUpperInvariant() == table.Name.ToUpperInvariant() &&
 						!snUCNames.Contains(dr.Field<string>("constraint_name")))
 				{
 					UniqueConstraint snUC = UniqueConstraint.Create(db, table, dr.Field<string>("constraint_name"));

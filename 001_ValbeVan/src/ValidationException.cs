@@ -71,11 +71,11 @@ namespace ValbeVan
 
 		public string ToString(FileFormatEnum format)
 		{
-			// This changes the stored ExceptionColumns, turning each \" into ".
-			ExceptionColumns = ExceptionColumns.Replace(@"\""", @"""");
+			// This changes the stored ExceptionColumns, turning each \" into "; a NULL column list stays null.
+			ExceptionColumns = ExceptionColumns?.Replace(@"\""", @"""");
 			if (format == FileFormatEnum.Tab)
 			{
-				// Only the JSON and XML forms escape the field values.
+				// Only the CSV, JSON and XML forms escape the field values.
 				return ExceptionCode + "\t" +
 					ExceptionType + "\t" +
 					ExceptionObjectClass + "\t" +
@@ -85,7 +85,8 @@ namespace ValbeVan
 			}
 			else if (format == FileFormatEnum.Csv)
 			{
-				return $@"""{ExceptionCode}"", ""{ExceptionType}"", ""{ExceptionObjectClass}"", ""{ExceptionObject}"", ""{ExceptionColumns}"", ""{ExceptionDescription}""";
+				// Quotes inside a field are doubled, as CSV requires.
+				return $@"""{ExceptionCode.SafeCsv()}"", ""{ExceptionType.SafeCsv()}"", ""{ExceptionObjectClass.SafeCsv()}"", ""{ExceptionObject.SafeCsv()}"", ""{ExceptionColumns.SafeCsv()}"", ""{ExceptionDescription.SafeCsv()}""";
 			}
 			else if (format == FileFormatEnum.Pipe)
 			{

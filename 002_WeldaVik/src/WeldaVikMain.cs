@@ -536,9 +536,8 @@ namespace WeldaVik
             cboLoggingLevel.SelectedItem = options.loggingLevel;
             textLogDir.Text = System.IO.Path.GetDirectoryName(options.LogFile);
             // Splits the stored path back into directory and name. For example, "C:\logs\run.csv"
-            // gives the directory "C:\logs", which is 7 characters, so Substring(8) returns
-            // "run.csv".
-            textLogFileName.Text = options.LogFile.Substring(System.IO.Path.GetDirectoryName(options.LogFile).Length + 1);
+            // gives the directory "C:\logs" and the name "run.csv"; "run.csv" alone gives the same name.
+            textLogFileName.Text = System.IO.Path.GetFileName(options.LogFile);
         }
 
         /// <summary>
@@ -648,12 +647,13 @@ namespace WeldaVik
                 }
                 catch (Exception x)
                 {
-                    // The wait form is hidden and the log ended before rethrowing, so a failed run
-                    // leaves neither open.
+                    // The wait form is hidden, the log ended and the error shown, so a failed run
+                    // leaves neither open and does not end the program.
                     HideWaitForm();
                     Log.Write(LoggingLevelEnum.Error, x.Message);
                     Log.End();
-                    throw x;
+                    ErrorDialog(x.Message);
+                    return;
                 }
                 Log.End();
             }

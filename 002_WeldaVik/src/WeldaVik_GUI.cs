@@ -401,10 +401,9 @@ namespace WeldaVik
             checkWarnNullableFKs.Checked = options.WarnOnNullableFK;
             cboLoggingLevel.SelectedItem = options.loggingLevel;
             textLogDir.Text = Path.GetDirectoryName(options.LogFile);
-            // The file name is whatever follows the directory and its separator. For
-            // C:\Logs\run.log the directory is C:\Logs, 7 characters, and Substring(8) gives
-            // run.log.
-            textLogFileName.Text = options.LogFile.Substring(Path.GetDirectoryName(options.LogFile).Length + 1);
+            // The file name is whatever follows the directory: C:\Logs\run.log and run.log both
+            // give run.log.
+            textLogFileName.Text = Path.GetFileName(options.LogFile);
         }
 
         //Get Screen Options
@@ -477,7 +476,7 @@ namespace WeldaVik
             else if(!string.IsNullOrEmpty(textConnFileName.Text))
             {
                 FilePath = textConnFileName.Text + ".con";
-                FileContent = ValbeVan.FileUploader.FileUpload.DecryptFile(ConFileDropDown.Text, aesKey, aesIV);
+                FileContent = File.ReadAllText(textConnFileName.Text);
             }
             else
             {
@@ -615,7 +614,8 @@ namespace WeldaVik
                     }
                     catch (Exception x)
                     {
-                        //means we can't start logging.
+                        //means we can't start logging, so logging is off until the next run sets it.
+                        Log.SetLoggingLevel(LoggingLevelEnum.None);
                         if (this.InvokeRequired)
                         {
                             this.Invoke((MethodInvoker)delegate
@@ -644,8 +644,8 @@ namespace WeldaVik
                             this.Invoke((MethodInvoker)delegate
                             {
                                 // GetScreenOptions must run first, because LoadEncrypted takes the
-                                // options it builds. FileContent was decrypted in
-                                // btnValidate_Click with the same key and IV.
+                                // options it builds. FileContent was read in btnValidate_Click:
+                                // a profile decrypted with the same key and IV, or the imported file.
                                 GetScreenOptions();
                                 config = DatabaseConfig.LoadEncrypted(FileContent, options, aesKey, aesIV);
                                 // TAB/CSV/JSON . Refer ValbeVan project DataBaseConfig class
@@ -1272,6 +1272,8 @@ namespace WeldaVik
             }
             catch (Exception ex)
             {
+                HideWaitForm(waiter);
+                ErrorDialog(ex.Message);
                 Log.Write(LoggingLevelEnum.Error, ex.Message);
             }
         }
