@@ -151,7 +151,7 @@ namespace ValbeVan
                 if( Log.loggingFormat == FileFormatEnum.Tab )
                     sw.WriteLine( String.Format( "{0}\t{1:yyyy-MM-dd HH:mm:ss.fff}\t{2}\t{3}", Log.lineNumber, DateTime.Now, type, message ) );
                 else if( Log.loggingFormat == FileFormatEnum.Csv )
-                    sw.WriteLine( String.Format( "\"{0}\", \"{1:yyyy-MM-dd HH:mm:ss.fff}\", \"{2}\", \"{3}\"", Log.lineNumber, DateTime.Now, type, message.Replace("\"", "\"\"") ) );
+                    sw.WriteLine( String.Format( "\"{0}\", \"{1:yyyy-MM-dd HH:mm:ss.fff}\", \"{2}\", \"{3}\"", Log.lineNumber, DateTime.Now, type, message.SafeCsv() ) );
                 else if( Log.loggingFormat == FileFormatEnum.Pipe )
                     sw.WriteLine( String.Format( "{0}|{1:yyyy-MM-dd HH:mm:ss.fff}|{2}|{3}", Log.lineNumber, DateTime.Now, type, message ) );
                 else if( Log.loggingFormat == FileFormatEnum.Xml )
