@@ -322,7 +322,7 @@ namespace ValbeVan.Tests
             driver.Click("iconButtonMenu_Click");
             Assert.Equal(constraints.Tag.ToString(), constraints.Text);
             Assert.True(WindowDriver.IsSetVisible(driver.Get<Panel>("panelOptions")));
-            driver.Click("iconButton1_Click");
+            driver.Click("iconButtonMenu1_Click");
             Assert.Equal("", constraints.Text);
             Assert.False(WindowDriver.IsSetVisible(driver.Get<Panel>("panelOptions")));
 

@@ -174,7 +174,7 @@ namespace ValbeVan
         /// names are compared case-insensitively through ToLower. Tables that don't match keep
         /// whatever ForeignKeys they had before.
         /// </summary>
-        public Database LoadWitFilters(string _schema, string _table)
+        public Database LoadWithFilters(string _schema, string _table)
         {
             Log.Write(LoggingLevelEnum.Info, "Begin loading schemas [Database::Load].");
             SetProgress("Loading database schemas...");

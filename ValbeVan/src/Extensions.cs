@@ -374,11 +374,11 @@ namespace ValbeVan
         /// <summary>
         /// The bool parameter only distinguishes this overload from the logging-level Parse.
         /// </summary>
-        public static FileFormatEnum Parse(this string level, bool f)
+        public static FileFormatEnum Parse(this string format, bool f)
         {
             FileFormatEnum result = FileFormatEnum.Csv;
 
-            switch (level.ToUpperInvariant())
+            switch (format.ToUpperInvariant())
             {
                 case "CSV":
                     result = FileFormatEnum.Csv;

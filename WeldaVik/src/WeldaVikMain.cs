@@ -96,7 +96,7 @@ namespace WeldaVik
         private void iconButtonMenu_Click(object sender, EventArgs e)
         {
             ShowOptions = !ShowOptions;
-            SetMenuOnLoadOnTogggle(ShowOptions);
+            SetMenuOnLoadOnToggle(ShowOptions);
         }
 
         private void WeldaVikMain_Load(object sender, EventArgs e)
@@ -109,7 +109,7 @@ namespace WeldaVik
             // ShowOptions starts true, so this flip makes the form open with the options menu
             // collapsed to 60 pixels.
             ShowOptions = !ShowOptions;
-            SetMenuOnLoadOnTogggle(ShowOptions);
+            SetMenuOnLoadOnToggle(ShowOptions);
             // Selecting "Info" here keeps SelectedItem non-null. PreValidate and GetScreenOptions
             // call ToString on it.
             cboLoggingLevel.SelectedIndex = 0;
@@ -288,7 +288,7 @@ namespace WeldaVik
         /// each Tag, and the collapsed state blanks them so only the icons show. Layout is
         /// suspended so the width and visibility changes are applied in one pass.
         /// </summary>
-        private void SetMenuOnLoadOnTogggle(bool ShowOptions)
+        private void SetMenuOnLoadOnToggle(bool ShowOptions)
         {
             if (ShowOptions)
             {
@@ -345,7 +345,7 @@ namespace WeldaVik
                 if (!ShowOptions)
                 {
                     ShowOptions = true;
-                    SetMenuOnLoadOnTogggle(ShowOptions);
+                    SetMenuOnLoadOnToggle(ShowOptions);
                 }
                 panelOptionsBodyDBConstOpt.Visible = true;
                 panelOptionsBodyConnOpt.Visible = false;
@@ -364,7 +364,7 @@ namespace WeldaVik
                 if(!ShowOptions)
                 {
                     ShowOptions = true;
-                    SetMenuOnLoadOnTogggle(ShowOptions);
+                    SetMenuOnLoadOnToggle(ShowOptions);
                 }
                 panelOptionsBodyDBConstOpt.Visible = false;
                 panelOptionsBodyConnOpt.Visible = true;
@@ -383,7 +383,7 @@ namespace WeldaVik
                 if (!ShowOptions)
                 {
                     ShowOptions = true;
-                    SetMenuOnLoadOnTogggle(ShowOptions);
+                    SetMenuOnLoadOnToggle(ShowOptions);
                 }
                 panelOptionsBodyDBConstOpt.Visible = false;
                 panelOptionsBodyConnOpt.Visible = false;

@@ -942,7 +942,7 @@ namespace WeldaVik
             this.iconButtonMenu1.Size = new System.Drawing.Size(70, 68);
             this.iconButtonMenu1.TabIndex = 17;
             this.iconButtonMenu1.UseVisualStyleBackColor = true;
-            this.iconButtonMenu1.Click += new System.EventHandler(this.iconButton1_Click);
+            this.iconButtonMenu1.Click += new System.EventHandler(this.iconButtonMenu1_Click);
             // 
             // iconButtonMinimise
             // 

@@ -177,7 +177,7 @@ namespace WeldaVik
             // ShowOptions starts false, so this flip opens the options menu at start. The header
             // controls shown below match that open state.
             ShowOptions = !ShowOptions;
-            SetMenuOnLoadOnTogggle(ShowOptions);
+            SetMenuOnLoadOnToggle(ShowOptions);
             //Setting the Log level default to Info
             cboLoggingLevel.SelectedIndex = 0;
             // Creates the single wait flag, cleared, before any wait form reads it.
@@ -227,7 +227,7 @@ namespace WeldaVik
         /// Only panelOptions and the captions differ. Captions come back from each button's Tag, so
         /// Tag must hold the full label; collapsed, the buttons show icons only.
         /// </summary>
-        private void SetMenuOnLoadOnTogggle(bool ShowOptions)
+        private void SetMenuOnLoadOnToggle(bool ShowOptions)
         {
             if (ShowOptions)
             {
@@ -280,7 +280,7 @@ namespace WeldaVik
         private void iconButtonMenu_Click(object sender, EventArgs e)
         {
             ShowOptions = !ShowOptions;
-            SetMenuOnLoadOnTogggle(ShowOptions);
+            SetMenuOnLoadOnToggle(ShowOptions);
             iconButtonMenu1.Show();
             iconButtonMenu.Hide();
             labelAppHeader.Show();
@@ -292,10 +292,10 @@ namespace WeldaVik
         /// <summary>
         /// Counterpart in the main header: reopens the menu and moves the header items back.
         /// </summary>
-        private void iconButton1_Click(object sender, EventArgs e)
+        private void iconButtonMenu1_Click(object sender, EventArgs e)
         {
             ShowOptions = !ShowOptions;
-            SetMenuOnLoadOnTogggle(ShowOptions);
+            SetMenuOnLoadOnToggle(ShowOptions);
             iconButtonMenu1.Hide();
             iconButtonMenu.Show();
             labelAppHeader.Hide();
@@ -319,7 +319,7 @@ namespace WeldaVik
                 if (!ShowOptions)
                 {
                     ShowOptions = true;
-                    SetMenuOnLoadOnTogggle(true);
+                    SetMenuOnLoadOnToggle(true);
                 }
                 panelOptionsBodyDBConstOpt.Visible = true;
                 panelOptionsBodyConnOpt.Visible = false;
@@ -341,7 +341,7 @@ namespace WeldaVik
                 if (!ShowOptions)
                 {
                     ShowOptions = true;
-                    SetMenuOnLoadOnTogggle(true);
+                    SetMenuOnLoadOnToggle(true);
                 }
                 panelOptionsBodyDBConstOpt.Visible = false;
                 panelOptionsBodyConnOpt.Visible = true;
@@ -363,7 +363,7 @@ namespace WeldaVik
                 if (!ShowOptions)
                 {
                     ShowOptions = true;
-                    SetMenuOnLoadOnTogggle(true);
+                    SetMenuOnLoadOnToggle(true);
                 }
                 panelOptionsBodyDBConstOpt.Visible = false;
                 panelOptionsBodyConnOpt.Visible = false;
@@ -563,7 +563,7 @@ namespace WeldaVik
         private async Task<Database> LoadValidateWithFilter(Database database,string schema,string table)
         {
             //Load DB based on Schema and Table and then perform validation
-            return await Task.Run(() => database.LoadWitFilters(schema, table).ValidateWithFilter(schema, table).Close());     //Concurrency
+            return await Task.Run(() => database.LoadWithFilters(schema, table).ValidateWithFilter(schema, table).Close());     //Concurrency
         }
 
         /// <summary>
