@@ -139,9 +139,8 @@ namespace ValbeVan
         private static void Write( StreamWriter sw, LoggingLevelEnum level, string message )
         {
             // output the header when no lines have been written yet
-            string type = "None";
             // The level name is what appears in the TYPE column, for example "Debug".
-            type = level.ToString();
+            string type = level.ToString();
 
             // A lineNumber of zero means nothing has been written yet in this process, so this
             // call writes the header instead of a record. Its message argument is not read in that
@@ -616,11 +615,11 @@ namespace ValbeVan
             {
                 // Deserialize can return null, for example when the file holds the JSON literal
                 // null, and the next line would then fail.
-                options = (Options)System.Text.Json.JsonSerializer.Deserialize( sr.ReadToEnd(), new Options().GetType() );
+                options = (Options)System.Text.Json.JsonSerializer.Deserialize( sr.ReadToEnd(), typeof(Options) );
                 // The string setters already set these enums during deserialisation; this repeats
                 // that parse on the stored text.
-                options.LogLevel = ((string)options.loggingLevel).Parse();
-                options.LogFormat = ((string)options.logFileFormat).Parse( true );
+                options.LogLevel = options.loggingLevel.Parse();
+                options.LogFormat = options.logFileFormat.Parse( true );
             }
 
             return options;

@@ -62,8 +62,7 @@ namespace WeldaVik
         {
             if (m.Msg == 0x83)
             {
-                var val = m.WParam.ToInt32();
-                if (val == 1) return;
+                if (m.WParam.ToInt32() == 1) return;
             }
             base.WndProc(ref m);
         }
@@ -607,8 +606,7 @@ namespace WeldaVik
                 ShowWaitForm();
                 btnSave.Enabled = false;
                 btnSave.Refresh();
-                bool preValidateResult = await PreValidate();
-                if (!preValidateResult)
+                if (!await PreValidate())
                 {
                     HideWaitForm();
                     return;

@@ -938,7 +938,7 @@ namespace WeldaVik
                     {
                         foreach (var fileName in fileNames)
                         {
-                            var conFileName = Path.GetFileNameWithoutExtension(fileName.ToString());
+                            var conFileName = Path.GetFileNameWithoutExtension(fileName);
                             FileNameList.Add(conFileName);
                         }
                     }
@@ -1095,7 +1095,6 @@ namespace WeldaVik
         /// </summary>
         private void OpenConnectionForm()
         {
-            new ConnectionModel();
             try
             {
                 using (var connectionForm = new ConnectionForm(GetDataFromFile(textConnFileName.Text), FileName, true))
